@@ -19,7 +19,6 @@ using Brivovo.Renmevio.Skin;
 using Brivovo.Renmevio.Skin.Control;
 using Brivovo.Renmevio.Skin.Control.FormBase;
 
-using DevExpress.Data;
 #endregion
 
 namespace Brivovo.Renmevio.Skin
@@ -181,12 +180,13 @@ namespace Brivovo.Renmevio.Skin
 
         #region 进度条要用到的方法
 
-        private void DoWork(object sender, object o)
+        protected override void DoWork(object sender, object o)
         {
             try
             {
-                // Each check matches the exact runtime type, so subclasses of these types do
-                // nothing. Any exception is swallowed, leaving the target unchanged.
+                // The panel and look-and-feel checks match the exact runtime type, so subclasses
+                // of these types do nothing; any Assembly (its runtime type is a subclass) marks a
+                // skin dll. Any exception is swallowed, leaving the target unchanged.
                 if (sender.GetType() == typeof(PanelControl))
                 {
                     (sender as PanelControl).ContentImage = (Image)global::Brivovo.Renmevio.Skin.Common.GetImage(o.ToString());
@@ -195,7 +195,7 @@ namespace Brivovo.Renmevio.Skin
                 {
                     (sender as DevExpress.LookAndFeel.DefaultLookAndFeel).LookAndFeel.SkinName = o.ToString();
                 }
-                if (sender.GetType() == typeof(Assembly))
+                if (sender is Assembly)
                 {
                     // For assemblies, o is a file path. The loaded assembly replaces sender and is
                     // registered so its skins become available.

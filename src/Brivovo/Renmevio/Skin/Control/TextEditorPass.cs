@@ -1,0 +1,11 @@
+using DevExpress.XtraEditors;
+
+namespace Brivovo.Renmevio.Skin.Control
+{
+    /// <summary>
+    /// 密码输入框
+    /// </summary>
+    public class TextEditorPass : TextEdit
+    {
+    }
+}
