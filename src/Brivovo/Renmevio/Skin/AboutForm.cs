@@ -105,9 +105,9 @@ namespace Brivovo.Renmevio.Skin
                 if (IntPtr.Size == 4)
                 {
                     // In a 32-bit process, IntPtr.Size is 4, so the key path is built under
-                    // Wow6432Node. subKeyName has no leading backslash, so the two strings join
-                    // with no separator between them.
-                    RegistryKey Regkey = hkml.OpenSubKey(@"SOFTWARE\Wow6432Node" + subKeyName);
+                    // Wow6432Node. subKeyName has no leading backslash, so the separator is
+                    // written after Wow6432Node.
+                    RegistryKey Regkey = hkml.OpenSubKey(@"SOFTWARE\Wow6432Node\" + subKeyName);
                     // OpenSubKey returns null when the key is absent, so GetValue throws here; the
                     // catch below then turns that into an empty string.
                     values = Convert.ToString(Regkey.GetValue(name));
@@ -184,12 +184,12 @@ namespace Brivovo.Renmevio.Skin
 
                 DateTime ddd = Convert.ToDateTime(strAssemblyLastUpdatedDate);
 
-                // For example, 2010-09-15 becomes "2010年9年15": no zero padding and no 日 suffix.
+                // For example, 2010-09-15 becomes "2010年9月15日", with no zero padding.
                 strAssemblyCreateDate = dt.Year.ToString() + "年" + dt.Month.ToString() +
-                                       "年" + dt.Day.ToString();
+                                       "月" + dt.Day.ToString() + "日";
 
                 strAssemblyLastUpdatedDate = ddd.Year.ToString() + "年" + ddd.Month.ToString() +
-                      "年" + ddd.Day.ToString();
+                      "月" + ddd.Day.ToString() + "日";
             }
             catch (System.Exception ex)
             {
@@ -197,11 +197,11 @@ namespace Brivovo.Renmevio.Skin
             }
 
             // A non-empty create date means both parses succeeded. In that branch, the LastUpdated
-            // label shows the formatted create date.
+            // label shows the formatted last-updated date.
             if (strAssemblyCreateDate != string.Empty)
             {
                 this.labelControlVersion.Text = "产    品：  " + strAssemblyProduct;
-                this.labelControlLastUpDate.Text = "LastUpdated：  " + strAssemblyCreateDate;
+                this.labelControlLastUpDate.Text = "LastUpdated：  " + strAssemblyLastUpdatedDate;
             }
             else
             {
