@@ -7,7 +7,7 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Near, Far }
 
     public class AppearanceOptions
     {
@@ -69,13 +69,11 @@ namespace DevExpress.XtraEditors.Controls
 
     public enum ButtonPredefines { Combo }
 
+    /// <summary>The ComboBox that stands for a combo editor draws its own drop-down button.</summary>
     public class EditorButton
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        public ButtonPredefines Kind { get; private set; }
     }
 }

@@ -10,7 +10,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, MiddleLeft, MiddleCenter, MiddleRight }
+    public enum ImageLocation { Default, MiddleLeft }
 
     public class XtraForm : Form
     {

@@ -118,7 +118,6 @@ namespace Brivovo.Renmevio.Skin.Control.FormBase
             }
 
             ProgressBar.Properties.Maximum = items.Count;
-            ProgressBar.Position = 0;
             ProgressBar.Visible = true;
             foreach (object[] item in items)
             {
