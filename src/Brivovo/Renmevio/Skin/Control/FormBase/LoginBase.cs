@@ -103,10 +103,11 @@ namespace Brivovo.Renmevio.Skin.Control.FormBase
             {
                 string[] pair = line.Split(new[] { '=' }, 2);
                 if (pair.Length < 2) continue;
-                if (pair[0].Trim() == "SkinName")
-                    items.Add(new object[] { lookAndFeel, pair[1].Trim() });
-                else if (pair[0].Trim() == "SkinDll")
-                    items.Add(new object[] { typeof(LoginBase).Assembly, Path.Combine(skinDir, pair[1].Trim()) });
+                string name = pair[0].Trim(), value = pair[1].Trim();
+                if (name == "SkinName")
+                    items.Add(new object[] { lookAndFeel, value });
+                else if (name == "SkinDll")
+                    items.Add(new object[] { typeof(LoginBase).Assembly, Path.Combine(skinDir, value) });
             }
 
             XmlDocument doc = new XmlDocument();
