@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -48,8 +49,15 @@ public class LoginFormTests : IDisposable
 
     private static void Click(Form form, string name)
     {
-        typeof(System.Windows.Forms.Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-            .Invoke(form.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
+        Raise(form, name, "OnClick");
+    }
+
+    /// <summary>Raises events on a control of the form as the mouse does, through its On... methods.</summary>
+    private static void Raise(Form form, string name, params string[] methods)
+    {
+        foreach (string method in methods)
+            typeof(System.Windows.Forms.Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
     }
 
     private static void LogIn(NorvotiaLoginForm form, string user, string password)
@@ -108,6 +116,11 @@ public class LoginFormTests : IDisposable
         Assert.NotNull(((PanelControl)form.Controls.Find("panelBack", true)[0]).ContentImage);
         Assert.Equal(form.ClientSize, form.BackgroundImage.Size);
         Assert.False(form.ProgressBar.Visible);
+
+        PictureBox setting = (PictureBox)form.Controls.Find("Setting", true)[0];
+        Image image = setting.Image;
+        Raise(form, "LoginBtn", "OnMouseEnter", "OnMouseLeave");
+        Assert.NotSame(image, setting.Image);
     }
 
     [Fact]
@@ -222,6 +235,37 @@ public class LoginFormTests : IDisposable
     {
         Assert.Equal("LastUpdated：  2013年9月10日", AboutLastUpdated("2013-09-10"));
         Assert.Equal("LastUpdated：  not a date", AboutLastUpdated("not a date"));
+    }
+
+    [Fact]
+    public void AboutNeitherEndsTheApplicationNorHoldsItsExit()
+    {
+        string source = Path.Combine(Application.StartupPath, "Properties", "Resources.Designer.cs");
+        Directory.CreateDirectory(Path.GetDirectoryName(source));
+        File.WriteAllText(source, "internal class Resources { }");
+        try
+        {
+            NorvotiaLoginForm form = ShowLoginForm();
+            Click(form, "closeAbout");
+            Assert.True(form.Visible);
+
+            AboutForm about = Application.OpenForms.OfType<AboutForm>().Single();
+            Assert.True(CloseCancelled(about, CloseReason.UserClosing));
+            Assert.False(about.Visible);
+            Assert.False(CloseCancelled(about, CloseReason.ApplicationExitCall));
+        }
+        finally
+        {
+            File.Delete(source);
+            Directory.Delete(Path.GetDirectoryName(source));
+        }
+    }
+
+    private static bool CloseCancelled(Form form, CloseReason reason)
+    {
+        FormClosingEventArgs e = new FormClosingEventArgs(reason, false);
+        typeof(Form).GetMethod("OnFormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { e });
+        return e.Cancel;
     }
 
     private static string AboutLastUpdated(string lastUpdated)

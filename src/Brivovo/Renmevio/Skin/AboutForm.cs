@@ -51,9 +51,13 @@ namespace Brivovo.Renmevio.Skin
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancelling the close and hiding keeps this instance alive, so it can be shown again
-            // later; Dispose is not reached through the close button.
-            e.Cancel = true;
-            this.Hide();
+            // later; Dispose is not reached through the close button. Any other close, such as the
+            // application's exit or a shutdown, goes through.
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         /// <summary>
@@ -72,17 +76,16 @@ namespace Brivovo.Renmevio.Skin
                     {
                         XmlNode classElement = doc.DocumentElement;
                         // This throws when the root element has no Version attribute. The catch
-                        // below then clears m_Version and calls Application.Exit.
+                        // below then clears m_Version.
                         m_Version = classElement.Attributes["Version"].Value;
                     }
                 }
             }
             catch (Exception ex)
             {
+                // Any failure to load or parse the file leaves the version empty; the dialog
+                // still shows.
                 m_Version = string.Empty;
-                // Any failure to load or parse the file ends the whole application, not only this
-                // dialog.
-                Application.Exit();
             }
         }
 
@@ -107,15 +110,15 @@ namespace Brivovo.Renmevio.Skin
                     // In a 32-bit process, IntPtr.Size is 4, so the key path is built under
                     // Wow6432Node. subKeyName has no leading backslash, so the separator is
                     // written after Wow6432Node.
-                    RegistryKey Regkey = hkml.OpenSubKey(@"SOFTWARE\Wow6432Node\" + subKeyName);
                     // OpenSubKey returns null when the key is absent, so GetValue throws here; the
                     // catch below then turns that into an empty string.
-                    values = Convert.ToString(Regkey.GetValue(name));
+                    using (RegistryKey Regkey = hkml.OpenSubKey(@"SOFTWARE\Wow6432Node\" + subKeyName))
+                        values = Convert.ToString(Regkey.GetValue(name));
                 }
                 else if (IntPtr.Size == 8)
                 {
-                    RegistryKey Regkey = hkml.OpenSubKey(@"SOFTWARE\" + subKeyName);
-                    values = Convert.ToString(Regkey.GetValue(name));
+                    using (RegistryKey Regkey = hkml.OpenSubKey(@"SOFTWARE\" + subKeyName))
+                        values = Convert.ToString(Regkey.GetValue(name));
                 }
                 return values;
             }

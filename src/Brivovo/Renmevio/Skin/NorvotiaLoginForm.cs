@@ -263,7 +263,7 @@ namespace Brivovo.Renmevio.Skin
 
             // The image only changes while the control is enabled, so the dimmed image set by
             // simpleButton1_EnableChanged is not overwritten.
-            if ((File.Exists(Path.Combine(App.SkinDir, "login_white.png"))) && (sender as PictureBox).Enabled == true)
+            if ((File.Exists(Path.Combine(App.SkinDir, "login_white.png"))) && (sender as System.Windows.Forms.Control).Enabled == true)
                 Setting.Image = global::Brivovo.Renmevio.Skin.Common.GetImage(@"login_blue.png", App, NetcenterDeclarationStr);
         }
 
@@ -274,7 +274,7 @@ namespace Brivovo.Renmevio.Skin
 
         private void Setting_MouseEnter(object sender, EventArgs e)
         {
-            if ((File.Exists(Path.Combine(App.SkinDir, "login_blue.png"))) && (sender as PictureBox).Enabled == true)
+            if ((File.Exists(Path.Combine(App.SkinDir, "login_blue.png"))) && (sender as System.Windows.Forms.Control).Enabled == true)
                 Setting.Image = global::Brivovo.Renmevio.Skin.Common.GetImage(@"setting.png", App, NetcenterDeclarationStr);
         }
 
@@ -453,7 +453,7 @@ namespace Brivovo.Renmevio.Skin
             // 
             // MyProgressBar
             // 
-            this.MyProgressBar.Width = this.Width;
+            this.MyProgressBar.Width = 680;
             this.MyProgressBar.Height = 5;
             this.MyProgressBar.Location = new System.Drawing.Point(0, 292);
             this.MyProgressBar.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
