@@ -55,9 +55,10 @@ public class LoginFormTests : IDisposable
     /// <summary>Raises events on a control of the form as the mouse does, through its On... methods.</summary>
     private static void Raise(Form form, string name, params string[] methods)
     {
+        System.Windows.Forms.Control control = form.Controls.Find(name, true)[0];
         foreach (string method in methods)
             typeof(System.Windows.Forms.Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form.Controls.Find(name, true)[0], new object[] { EventArgs.Empty });
+                .Invoke(control, new object[] { EventArgs.Empty });
     }
 
     private static void LogIn(NorvotiaLoginForm form, string user, string password)
@@ -240,8 +241,9 @@ public class LoginFormTests : IDisposable
     [Fact]
     public void AboutNeitherEndsTheApplicationNorHoldsItsExit()
     {
-        string source = Path.Combine(Application.StartupPath, "Properties", "Resources.Designer.cs");
-        Directory.CreateDirectory(Path.GetDirectoryName(source));
+        string folder = Path.Combine(Application.StartupPath, "Properties");
+        string source = Path.Combine(folder, "Resources.Designer.cs");
+        Directory.CreateDirectory(folder);
         File.WriteAllText(source, "internal class Resources { }");
         try
         {
@@ -257,7 +259,7 @@ public class LoginFormTests : IDisposable
         finally
         {
             File.Delete(source);
-            Directory.Delete(Path.GetDirectoryName(source));
+            Directory.Delete(folder);
         }
     }
 
