@@ -48,7 +48,7 @@ namespace Brivovo.Renmevio.Skin
 
         #endregion
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void AboutForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancelling the close and hiding keeps this instance alive, so it can be shown again
             // later; Dispose is not reached through the close button. Any other close, such as the
@@ -69,7 +69,7 @@ namespace Brivovo.Renmevio.Skin
             {
                 string file = Path.Combine(System.Windows.Forms.Application.StartupPath, "Properties/Resources.Designer.cs");
                 XmlDocument doc = new XmlDocument();
-                if (File.Exists(file) == true)
+                if (File.Exists(file))
                 {
                     doc.Load(file);
                     if (doc != null)
@@ -102,7 +102,7 @@ namespace Brivovo.Renmevio.Skin
                 // m_Version fills the last path segment. It is empty unless ReadProjectFile set
                 // it, and then the path ends in a trailing backslash.
                 string subKeyName = string.Format(@"Software\RENMEVIO\研发辅助系统\{0}\{1}", m_AssemblyProduct, m_Version);
-                RegistryKey hkml = Registry.LocalMachine;
+                RegistryKey hklm = Registry.LocalMachine;
                 // If IntPtr.Size is neither 4 nor 8, no key is opened and the method returns an
                 // empty string.
                 if (IntPtr.Size == 4)
@@ -112,13 +112,13 @@ namespace Brivovo.Renmevio.Skin
                     // written after Wow6432Node.
                     // OpenSubKey returns null when the key is absent, so GetValue throws here; the
                     // catch below then turns that into an empty string.
-                    using (RegistryKey Regkey = hkml.OpenSubKey(@"SOFTWARE\Wow6432Node\" + subKeyName))
-                        values = Convert.ToString(Regkey.GetValue(name));
+                    using (RegistryKey regKey = hklm.OpenSubKey(@"SOFTWARE\Wow6432Node\" + subKeyName))
+                        values = Convert.ToString(regKey.GetValue(name));
                 }
                 else if (IntPtr.Size == 8)
                 {
-                    using (RegistryKey Regkey = hkml.OpenSubKey(@"SOFTWARE\" + subKeyName))
-                        values = Convert.ToString(Regkey.GetValue(name));
+                    using (RegistryKey regKey = hklm.OpenSubKey(@"SOFTWARE\" + subKeyName))
+                        values = Convert.ToString(regKey.GetValue(name));
                 }
                 return values;
             }
@@ -147,7 +147,7 @@ namespace Brivovo.Renmevio.Skin
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void AboutForm_Load(object sender, EventArgs e)
         {
             try
             {
@@ -160,7 +160,6 @@ namespace Brivovo.Renmevio.Skin
                 return;
             }
 
-            XmlDocument doc = new XmlDocument();
             // app is not checked for null before MainForm is read.
             Core.Control.IApp app = Core.Service.ServiceHelper.GetService<Core.Control.IApp>();
 
@@ -183,16 +182,16 @@ namespace Brivovo.Renmevio.Skin
                 // Both dates are parsed inside one try. If either value fails to convert, the
                 // catch clears only strAssemblyCreateDate, and strAssemblyLastUpdatedDate keeps
                 // its raw registry text.
-                DateTime dt = Convert.ToDateTime(strAssemblyCreateDate);
+                DateTime createDate = Convert.ToDateTime(strAssemblyCreateDate);
 
-                DateTime ddd = Convert.ToDateTime(strAssemblyLastUpdatedDate);
+                DateTime lastUpdatedDate = Convert.ToDateTime(strAssemblyLastUpdatedDate);
 
                 // For example, 2010-09-15 becomes "2010年9月15日", with no zero padding.
-                strAssemblyCreateDate = dt.Year.ToString() + "年" + dt.Month.ToString() +
-                                       "月" + dt.Day.ToString() + "日";
+                strAssemblyCreateDate = createDate.Year.ToString() + "年" + createDate.Month.ToString() +
+                                       "月" + createDate.Day.ToString() + "日";
 
-                strAssemblyLastUpdatedDate = ddd.Year.ToString() + "年" + ddd.Month.ToString() +
-                      "月" + ddd.Day.ToString() + "日";
+                strAssemblyLastUpdatedDate = lastUpdatedDate.Year.ToString() + "年" + lastUpdatedDate.Month.ToString() +
+                      "月" + lastUpdatedDate.Day.ToString() + "日";
             }
             catch (System.Exception ex)
             {
@@ -211,7 +210,7 @@ namespace Brivovo.Renmevio.Skin
                 // This branch runs after a parse failure or an empty create date, so the
                 // LastUpdated text may be unformatted or empty.
                 this.labelControlVersion.Text = "产    品：  " + strAssemblyProduct;
-                this.labelControlLastUpDate.Text = "LastUpdated：  " + strAssemblyLastUpdatedDate; ;
+                this.labelControlLastUpDate.Text = "LastUpdated：  " + strAssemblyLastUpdatedDate;
 
             }
         }
@@ -359,8 +358,8 @@ namespace Brivovo.Renmevio.Skin
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "关于";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AboutForm_FormClosing);
+            this.Load += new System.EventHandler(this.AboutForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
