@@ -211,7 +211,7 @@ namespace Brivovo.Renmevio.Skin
         /// <summary>
         /// 窗体移动方法
         /// </summary>
-        private void myPanel_MouseMove(object sender, MouseEventArgs e)
+        private void NorvotiaLoginForm_MouseMove(object sender, MouseEventArgs e)
         {
             if (_mouseDownMoveForm)
             {
@@ -226,7 +226,7 @@ namespace Brivovo.Renmevio.Skin
         /// <summary>
         /// 窗体鼠标按下事件
         /// </summary>
-        private void myPanel_MouseDown(object sender, MouseEventArgs e)
+        private void NorvotiaLoginForm_MouseDown(object sender, MouseEventArgs e)
         {
             // Dragging stays active until MouseUp clears this flag.
             _mouseDownMoveForm = true;
@@ -237,7 +237,7 @@ namespace Brivovo.Renmevio.Skin
         /// <summary>
         /// 窗体鼠标弹起事件
         /// </summary>
-        private void myPanel_MouseUp(object sender, MouseEventArgs e)
+        private void NorvotiaLoginForm_MouseUp(object sender, MouseEventArgs e)
         {
             _mouseDownMoveForm = false;
         }
@@ -262,30 +262,30 @@ namespace Brivovo.Renmevio.Skin
             LoginBtn.Appearance.BackColor = Color.FromArgb(88, 88, 88);
 
             // The image only changes while the control is enabled, so the dimmed image set by
-            // simpleButton1_EnableChanged is not overwritten.
+            // LoginBtn_EnabledChanged is not overwritten.
             if ((File.Exists(Path.Combine(App.SkinDir, "login_white.png"))) && (sender as System.Windows.Forms.Control).Enabled == true)
                 Setting.Image = global::Brivovo.Renmevio.Skin.Common.GetImage(@"login_blue.png", App, NetcenterDeclarationStr);
         }
 
-        private void LoginBtn_MouseLeave(object sender, MouseEventArgs e)
+        private void NorvotiaLoginForm_MouseClick(object sender, MouseEventArgs e)
         {
             LoginBtn.Appearance.BackColor = Color.FromArgb(88, 88, 88);
         }
 
-        private void Setting_MouseEnter(object sender, EventArgs e)
+        private void LoginBtn_MouseLeave(object sender, EventArgs e)
         {
             if ((File.Exists(Path.Combine(App.SkinDir, "login_blue.png"))) && (sender as System.Windows.Forms.Control).Enabled == true)
                 Setting.Image = global::Brivovo.Renmevio.Skin.Common.GetImage(@"setting.png", App, NetcenterDeclarationStr);
         }
 
-        private void lbl_MouseEnter(object sender, EventArgs e)
+        private void lblsetBase_MouseEnter(object sender, EventArgs e)
         {
             // A new Font is built because the Font style cannot be changed on an existing
             // instance.
             lblsetBase.Font = new Font(lblsetBase.Font.Name, lblsetBase.Font.Size, FontStyle.Underline);
         }
 
-        private void lbl_MouseLeave(object sender, EventArgs e)
+        private void lblsetBase_MouseLeave(object sender, EventArgs e)
         {
             lblsetBase.Font = new Font(lblsetBase.Font.Name, lblsetBase.Font.Size, FontStyle.Regular);
         }
@@ -293,7 +293,7 @@ namespace Brivovo.Renmevio.Skin
         /// <summary>
         /// 进行网络设置
         /// </summary>
-        private void lblsetBase_CLick(object sender, EventArgs e)
+        private void lblsetBase_Click(object sender, EventArgs e)
         {
             IServerInfo serverInfo = ServiceHelper.GetService<IServerInfo>();
             serverInfo.NetSettingShow();
@@ -302,7 +302,7 @@ namespace Brivovo.Renmevio.Skin
         /// <summary>
         /// 设置图片更改暗淡
         /// </summary>
-        private void simpleButton1_EnableChanged(object sender, EventArgs e)
+        private void LoginBtn_EnabledChanged(object sender, EventArgs e)
         {
             //如果按钮可用性改变为false 那么将显示暗淡的图片 反之
             Setting.Enabled = (sender as SimpleButton).Enabled;
@@ -316,7 +316,7 @@ namespace Brivovo.Renmevio.Skin
                 Setting.Image = global::Brivovo.Renmevio.Skin.Common.GetImage(@"login_dimatu.png", App, NetcenterDeclarationStr);
         }
 
-        private void PassText_KeyDown(object sender, KeyEventArgs e)
+        private void LoginPassword_KeyDown(object sender, KeyEventArgs e)
         {
         }
 
@@ -338,7 +338,7 @@ namespace Brivovo.Renmevio.Skin
             lblInfo.Left = (this.Width - lblInfo.Width)/2;
         }
 
-        private void textEdit1_TextChanged(object sender, EventArgs e)
+        private void LoginPassword1_TextChanged(object sender, EventArgs e)
         {
             // The hidden TextBox mirrors its text into LoginPassword, which the base class reads
             // through PasswordText.
@@ -351,7 +351,7 @@ namespace Brivovo.Renmevio.Skin
             LoginPassword1.Enabled = (sender as TextEdit).Enabled;
         }
 
-        private void LoginPassword1_TextChanged(object sender, EventArgs e)
+        private void LoginPassword_EditValueChanged(object sender, EventArgs e)
         {
 
         }
@@ -491,9 +491,9 @@ namespace Brivovo.Renmevio.Skin
             this.LoginPassword.ShowToolTips = false;
             this.LoginPassword.Size = new System.Drawing.Size(90, 21);
             this.LoginPassword.TabIndex = 2;
-            this.LoginPassword.EditValueChanged += new System.EventHandler(this.LoginPassword1_TextChanged);
+            this.LoginPassword.EditValueChanged += new System.EventHandler(this.LoginPassword_EditValueChanged);
             this.LoginPassword.EnabledChanged += new System.EventHandler(this.LoginPassword_EnabledChanged);
-            this.LoginPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PassText_KeyDown);
+            this.LoginPassword.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LoginPassword_KeyDown);
             // 
             // ServerCombobox
             // 
@@ -597,9 +597,9 @@ namespace Brivovo.Renmevio.Skin
             this.lblsetBase.Size = new System.Drawing.Size(55, 14);
             this.lblsetBase.TabIndex = 21;
             this.lblsetBase.Text = "网络设置";
-            this.lblsetBase.Click += new System.EventHandler(this.lblsetBase_CLick);
-            this.lblsetBase.MouseEnter += new System.EventHandler(this.lbl_MouseEnter);
-            this.lblsetBase.MouseLeave += new System.EventHandler(this.lbl_MouseLeave);
+            this.lblsetBase.Click += new System.EventHandler(this.lblsetBase_Click);
+            this.lblsetBase.MouseEnter += new System.EventHandler(this.lblsetBase_MouseEnter);
+            this.lblsetBase.MouseLeave += new System.EventHandler(this.lblsetBase_MouseLeave);
             // 
             // LoginBtn
             // 
@@ -618,11 +618,11 @@ namespace Brivovo.Renmevio.Skin
             this.LoginBtn.Name = "LoginBtn";
             this.LoginBtn.Size = new System.Drawing.Size(77, 62);
             this.LoginBtn.TabIndex = 4;
-            this.LoginBtn.EnabledChanged += new System.EventHandler(this.simpleButton1_EnableChanged);
+            this.LoginBtn.EnabledChanged += new System.EventHandler(this.LoginBtn_EnabledChanged);
             this.LoginBtn.Click += new System.EventHandler(this.LoginBtn_Click);
             this.LoginBtn.MouseDown += new System.Windows.Forms.MouseEventHandler(this.LoginBtn_MouseDown);
             this.LoginBtn.MouseEnter += new System.EventHandler(this.LoginBtn_MouseEnter);
-            this.LoginBtn.MouseLeave += new System.EventHandler(this.Setting_MouseEnter);
+            this.LoginBtn.MouseLeave += new System.EventHandler(this.LoginBtn_MouseLeave);
             // 
             // btnLoginBack
             // 
@@ -649,7 +649,7 @@ namespace Brivovo.Renmevio.Skin
             this.Setting.TabStop = false;
             this.Setting.Click += new System.EventHandler(this.Setting_Click);
             this.Setting.MouseEnter += new System.EventHandler(this.LoginBtn_MouseEnter);
-            this.Setting.MouseLeave += new System.EventHandler(this.Setting_MouseEnter);
+            this.Setting.MouseLeave += new System.EventHandler(this.LoginBtn_MouseLeave);
             // 
             // AutoLogin
             // 
@@ -684,7 +684,7 @@ namespace Brivovo.Renmevio.Skin
             this.LoginPassword1.Size = new System.Drawing.Size(90, 22);
             this.LoginPassword1.TabIndex = 23;
             this.LoginPassword1.Visible = false;
-            this.LoginPassword1.TextChanged += new System.EventHandler(this.textEdit1_TextChanged);
+            this.LoginPassword1.TextChanged += new System.EventHandler(this.LoginPassword1_TextChanged);
             // 
             // NorvotiaLoginForm
             // 
@@ -715,10 +715,10 @@ namespace Brivovo.Renmevio.Skin
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "登录";
             this.Load += new System.EventHandler(this.NorvotiaLoginForm_Load);
-            this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.LoginBtn_MouseLeave);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.myPanel_MouseDown);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.myPanel_MouseMove);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.myPanel_MouseUp);
+            this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.NorvotiaLoginForm_MouseClick);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.NorvotiaLoginForm_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.NorvotiaLoginForm_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.NorvotiaLoginForm_MouseUp);
             ((System.ComponentModel.ISupportInitialize)(this.LoginName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.LoginPassword.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ServerCombobox.Properties)).EndInit();
