@@ -248,7 +248,7 @@ public class LoginFormTests : IDisposable
         try
         {
             NorvotiaLoginForm form = ShowLoginForm();
-            Click(form, "closeAbout");
+            Click(form, "showAbout");
             Assert.True(form.Visible);
 
             AboutForm about = Application.OpenForms.OfType<AboutForm>().Single();
@@ -280,7 +280,7 @@ public class LoginFormTests : IDisposable
             key.SetValue("AssemblyLastUpdatedDate", lastUpdated);
         }
         NorvotiaLoginForm form = ShowLoginForm();
-        Click(form, "closeAbout");
+        Click(form, "showAbout");
         AboutForm about = Application.OpenForms.OfType<AboutForm>().Single(f => f.Visible);
         Assert.Equal("产    品：  研发辅助系统", about.Controls["labelControlVersion"].Text);
         string text = about.Controls["labelControlLastUpDate"].Text;

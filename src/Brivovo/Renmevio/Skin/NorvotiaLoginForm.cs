@@ -125,7 +125,7 @@ namespace Brivovo.Renmevio.Skin
 
         protected override PictureBox AboutBase
         {
-            get { return closeAbout; }
+            get { return showAbout; }
         }
 
         public override TextEdit UsernameText
@@ -365,7 +365,7 @@ namespace Brivovo.Renmevio.Skin
         private void NorvotiaLoginForm_Load(object sender, EventArgs e)
         {
             // This runs on Load rather than in the constructor, after the designer has created
-            // closeAbout, which AboutBase returns.
+            // showAbout, which AboutBase returns.
             InitAboutBase();
         }
 
@@ -396,7 +396,7 @@ namespace Brivovo.Renmevio.Skin
             this.lblWarning = new DevExpress.XtraEditors.LabelControl();
             this.panelBack = new DevExpress.XtraEditors.PanelControl();
             this.panelTop = new DevExpress.XtraEditors.PanelControl();
-            this.closeAbout = new System.Windows.Forms.PictureBox();
+            this.showAbout = new System.Windows.Forms.PictureBox();
             this.closeForm = new System.Windows.Forms.PictureBox();
             this.InfoBrowser = new System.Windows.Forms.WebBrowser();
             this.lblsetBase = new System.Windows.Forms.Label();
@@ -414,7 +414,7 @@ namespace Brivovo.Renmevio.Skin
             this.panelBack.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelTop)).BeginInit();
             this.panelTop.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.closeAbout)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.showAbout)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.closeForm)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Setting)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.AutoLogin.Properties)).BeginInit();
@@ -538,7 +538,7 @@ namespace Brivovo.Renmevio.Skin
             this.panelTop.Appearance.BackColor = System.Drawing.Color.FromArgb(232, 232, 232);
             this.panelTop.Appearance.Options.UseBackColor = true;
             this.panelTop.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-            this.panelTop.Controls.Add(this.closeAbout);
+            this.panelTop.Controls.Add(this.showAbout);
             this.panelTop.Controls.Add(this.lblInfo);
             this.panelTop.Controls.Add(this.MyProgressBar);
             this.panelTop.Controls.Add(this.closeForm);
@@ -548,17 +548,17 @@ namespace Brivovo.Renmevio.Skin
             this.panelTop.Size = new System.Drawing.Size(680, 296);
             this.panelTop.TabIndex = 15;
             // 
-            // closeAbout
+            // showAbout
             // 
-            this.closeAbout.BackColor = System.Drawing.Color.Transparent;
-            this.closeAbout.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.closeAbout.Image = global::SkinResources.GetAboutImage();
-            this.closeAbout.Location = new System.Drawing.Point(11, 7);
-            this.closeAbout.Name = "closeAbout";
-            this.closeAbout.Size = new System.Drawing.Size(26, 26);
-            this.closeAbout.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
-            this.closeAbout.TabIndex = 8;
-            this.closeAbout.TabStop = false;
+            this.showAbout.BackColor = System.Drawing.Color.Transparent;
+            this.showAbout.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.showAbout.Image = global::SkinResources.GetAboutImage();
+            this.showAbout.Location = new System.Drawing.Point(11, 7);
+            this.showAbout.Name = "showAbout";
+            this.showAbout.Size = new System.Drawing.Size(26, 26);
+            this.showAbout.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.showAbout.TabIndex = 8;
+            this.showAbout.TabStop = false;
             // 
             // closeForm
             // 
@@ -727,7 +727,7 @@ namespace Brivovo.Renmevio.Skin
             ((System.ComponentModel.ISupportInitialize)(this.panelTop)).EndInit();
             this.panelTop.ResumeLayout(false);
             this.panelTop.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.closeAbout)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.showAbout)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.closeForm)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.Setting)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.AutoLogin.Properties)).EndInit();
@@ -753,7 +753,7 @@ namespace Brivovo.Renmevio.Skin
         private DevExpress.XtraEditors.CheckEdit AutoLogin;
         private System.Windows.Forms.Button btnLoginBack;
         private DevExpress.XtraEditors.SimpleButton LoginBtn;
-        private System.Windows.Forms.PictureBox closeAbout;
+        private System.Windows.Forms.PictureBox showAbout;
         private System.Windows.Forms.Label lblsetBase;
         private System.Windows.Forms.PictureBox Setting;
         private System.Windows.Forms.TextBox LoginPassword1;
