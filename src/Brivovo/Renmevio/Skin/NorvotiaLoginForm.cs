@@ -115,10 +115,10 @@ namespace Brivovo.Renmevio.Skin
         {
             this.BackgroundImage = global::Brivovo.Renmevio.Skin.Common.GetImage("Finalogin.png",App,NetcenterDeclarationStr);
 
-            this.LoginBtn.Appearance.Image = (Image)global::Brivovo.Renmevio.Skin.Common.GetImage("setting.png",App, NetcenterDeclarationStr);
+            this.LoginBtn.Appearance.Image = global::Brivovo.Renmevio.Skin.Common.GetImage("setting.png",App, NetcenterDeclarationStr);
             Setting.Image = global::Brivovo.Renmevio.Skin.Common.GetImage("setting.png", App, NetcenterDeclarationStr);
 
-            this.Appearance.Image = (Image)global::Brivovo.Renmevio.Skin.Common.GetImage("Finalogin.png", App, NetcenterDeclarationStr);
+            this.Appearance.Image = global::Brivovo.Renmevio.Skin.Common.GetImage("Finalogin.png", App, NetcenterDeclarationStr);
         }
 
         #region 基类需要初始化的值
@@ -189,7 +189,7 @@ namespace Brivovo.Renmevio.Skin
                 // skin dll. Any exception is swallowed, leaving the target unchanged.
                 if (sender.GetType() == typeof(PanelControl))
                 {
-                    (sender as PanelControl).ContentImage = (Image)global::Brivovo.Renmevio.Skin.Common.GetImage(o.ToString());
+                    (sender as PanelControl).ContentImage = global::Brivovo.Renmevio.Skin.Common.GetImage(o.ToString());
                 }
                 if (sender.GetType() == typeof(DefaultLookAndFeel))
                 {
@@ -263,7 +263,7 @@ namespace Brivovo.Renmevio.Skin
 
             // The image only changes while the control is enabled, so the dimmed image set by
             // LoginBtn_EnabledChanged is not overwritten.
-            if ((File.Exists(Path.Combine(App.SkinDir, "login_white.png"))) && (sender as System.Windows.Forms.Control).Enabled == true)
+            if ((File.Exists(Path.Combine(App.SkinDir, "login_white.png"))) && (sender as System.Windows.Forms.Control).Enabled)
                 Setting.Image = global::Brivovo.Renmevio.Skin.Common.GetImage(@"login_blue.png", App, NetcenterDeclarationStr);
         }
 
@@ -274,7 +274,7 @@ namespace Brivovo.Renmevio.Skin
 
         private void LoginBtn_MouseLeave(object sender, EventArgs e)
         {
-            if ((File.Exists(Path.Combine(App.SkinDir, "login_blue.png"))) && (sender as System.Windows.Forms.Control).Enabled == true)
+            if ((File.Exists(Path.Combine(App.SkinDir, "login_blue.png"))) && (sender as System.Windows.Forms.Control).Enabled)
                 Setting.Image = global::Brivovo.Renmevio.Skin.Common.GetImage(@"setting.png", App, NetcenterDeclarationStr);
         }
 
